@@ -255,7 +255,7 @@ namespace CustomControl.UserClass
             {
                 // Any failure, including a value that is not a bool, ends on the empty picture
                 // rather than null.
-                if (Application.Current.TryFindResource("EmptyImage") != null)
+                if (Application.Current.TryFindResource("EmptyImage") is BitmapImage)
                 {
                     return (BitmapImage)Application.Current.TryFindResource("EmptyImage");
                 }

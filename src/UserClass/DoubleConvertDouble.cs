@@ -13,10 +13,10 @@ namespace CustomControl.UserClass
         {
             try
             {
-                // Parsing uses the current thread culture, so a parameter like "0.5" may fail
-                // where the decimal mark is a comma.
+                // The parameter is read with a dot as the decimal mark, whatever the thread
+                // culture, so "0.5" stays a half where the decimal mark is a comma.
                 if (parameter != null && value != null && !string.IsNullOrWhiteSpace(value.ToString()) && !string.IsNullOrWhiteSpace(parameter.ToString()))
-                    return Convert.ToDouble(value) * (Convert.ToDouble(parameter));
+                    return Convert.ToDouble(value) * (Convert.ToDouble(parameter, System.Globalization.CultureInfo.InvariantCulture));
                 else
                     return 1;
 

@@ -128,7 +128,14 @@ namespace CustomControl.UserClass
                                         return BConverterB.BitmapToBitmapSource(Resources.leftBottom);
                                     }
                                 case "right":
-                                    return BConverterB.BitmapToBitmapSource(Resources.across);
+                                    if (Application.Current.TryFindResource("acrossImage") != null)
+                                    {
+                                        return (BitmapImage)Application.Current.TryFindResource("acrossImage");
+                                    }
+                                    else
+                                    {
+                                        return BConverterB.BitmapToBitmapSource(Resources.across);
+                                    }
                             }
 
                             // A parameter other than "center" or "right" for a right-aligned value
@@ -165,7 +172,7 @@ namespace CustomControl.UserClass
             {
                 // Every exception from the branches above, including cast failures, ends here. The
                 // binding therefore always receives an image object rather than an exception.
-                if (Application.Current.TryFindResource("EmptyImage") != null)
+                if (Application.Current.TryFindResource("EmptyImage") is BitmapImage)
                 {
                     return (BitmapImage)Application.Current.TryFindResource("EmptyImage");
                 }
@@ -275,7 +282,7 @@ namespace CustomControl.UserClass
             {
                 // Cast failures and any other exception during lookup end in the blank image, so
                 // the binding never receives an exception.
-                if (Application.Current.TryFindResource("EmptyImage") != null)
+                if (Application.Current.TryFindResource("EmptyImage") is BitmapImage)
                 {
                     return (BitmapImage)Application.Current.TryFindResource("EmptyImage");
                 }

@@ -194,7 +194,7 @@ namespace CustomControl.UserClass
             {
                 // Any failure, including a themed resource that is not a BitmapImage, ends on the
                 // empty picture.
-                if (Application.Current.TryFindResource("EmptyImage") != null)
+                if (Application.Current.TryFindResource("EmptyImage") is BitmapImage)
                 {
                     return (BitmapImage)Application.Current.TryFindResource("EmptyImage");
                 }
